@@ -1,7 +1,7 @@
 using System;
 using System.Web.Mvc;
 using System.Web.Routing;
-using Microsoft.Practices.Unity;
+using Unity;
 using Nyx.Mvc.Unity;
 using TelerikTestUnityDependencies.Modules;
 

@@ -1,4 +1,6 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Extension;
+using Unity.Injection;
 using TelerikTestUnityDependencies.Myths;
 
 namespace TelerikTestUnityDependencies.Modules

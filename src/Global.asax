@@ -1,0 +1,1 @@
+<%@ Application Inherits="TelerikTestUnityDependencies.MvcApplication" Language="C#" %>

@@ -1,0 +1,100 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace TelerikTestUnityDependencies.Tests
+{
+    /// <summary>
+    /// The site started by the README's start script on a free loopback port, stopped after the tests.
+    /// </summary>
+    public class Site : IDisposable
+    {
+        public Site()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            address = "http://127.0.0.1:" + port;
+
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "start")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            }
+            server = Process.Start(new ProcessStartInfo("bash", "start " + port) { WorkingDirectory = root, UseShellExecute = false });
+
+            for (var tries = 0; ; tries++)
+            {
+                try
+                {
+                    Get("/");
+                    return;
+                }
+                catch (AggregateException) when (tries < 120)
+                {
+                    Thread.Sleep(1000);
+                }
+            }
+        }
+
+        public string Get(string path)
+        {
+            return client.GetStringAsync(address + path).Result;
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", "-TERM " + server.Id).WaitForExit();
+            server.WaitForExit();
+        }
+
+        private readonly string address;
+        private readonly Process server;
+        private readonly HttpClient client = new HttpClient();
+    }
+
+    public class PageTests : IClassFixture<Site>
+    {
+        private const string Tab1 = "This should appear in tab 1";
+        private const string Tab2 = "This should appear in tab 2";
+
+        public PageTests(Site site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void HomePage()
+        {
+            Assert.Contains("<h1>Home</h1>", site.Get("/"));
+        }
+
+        [Fact]
+        public void TestPageFillsBothTabsThroughTheFilter()
+        {
+            var page = site.Get("/Test");
+            Assert.Contains(Tab1, page);
+            Assert.Contains(Tab2, page);
+            Assert.Equal(Tab1, site.Get("/Test/Part1"));
+            Assert.Equal(Tab2, site.Get("/Test/Part2"));
+        }
+
+        [Fact]
+        public void TestAuthorizePageShowsBothPartials()
+        {
+            var page = site.Get("/TestAuthorize");
+            Assert.Contains(Tab1, page);
+            Assert.Contains(Tab2, page);
+            Assert.Contains(Tab1, site.Get("/TestAuthorize/Part1"));
+            Assert.Contains(Tab2, site.Get("/TestAuthorize/Part2"));
+        }
+
+        private readonly Site site;
+    }
+}
