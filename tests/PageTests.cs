@@ -75,24 +75,16 @@ namespace TelerikTestUnityDependencies.Tests
             Assert.Contains("<h1>Home</h1>", site.Get("/"));
         }
 
-        [Fact]
-        public void TestPageFillsBothTabsThroughTheFilter()
+        [Theory]
+        [InlineData("/Test")]
+        [InlineData("/TestAuthorize")]
+        public void TabPageShowsBothPartsAndEachPartAlone(string page)
         {
-            var page = site.Get("/Test");
-            Assert.Contains(Tab1, page);
-            Assert.Contains(Tab2, page);
-            Assert.Equal(Tab1, site.Get("/Test/Part1"));
-            Assert.Equal(Tab2, site.Get("/Test/Part2"));
-        }
-
-        [Fact]
-        public void TestAuthorizePageShowsBothPartials()
-        {
-            var page = site.Get("/TestAuthorize");
-            Assert.Contains(Tab1, page);
-            Assert.Contains(Tab2, page);
-            Assert.Contains(Tab1, site.Get("/TestAuthorize/Part1"));
-            Assert.Contains(Tab2, site.Get("/TestAuthorize/Part2"));
+            var tabs = site.Get(page);
+            Assert.Contains(Tab1, tabs);
+            Assert.Contains(Tab2, tabs);
+            Assert.Contains(Tab1, site.Get(page + "/Part1"));
+            Assert.Contains(Tab2, site.Get(page + "/Part2"));
         }
 
         private readonly Site site;

@@ -1,4 +1,4 @@
-//  Part of the stand-in for Nyx.Mvc.Unity: fills the [Dependency] properties of filter attributes.
+// Part of the stand-in for Nyx.Mvc.Unity: fills the [Dependency] properties of filter attributes.
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
