@@ -16,7 +16,7 @@ namespace TelerikTestUnityDependencies.Modules
             // before this line.
             Container.RegisterType<ITestAllAvailability, SomethingSpecial>(new InjectionConstructor(Container.ResolveAll<IAvailable>()));
 
-            var myths = Container.Resolve<ITestAllAvailability>();
+            Container.Resolve<ITestAllAvailability>();
         }
     }
 }
